@@ -25,10 +25,10 @@ namespace PoE_ElvoVan {
             }
 
             if (sQu == null) {
-                sQu = "\"\"";
+                sQu = " \"\"";
             }
 
-            String path = "gen\\" + section + ".filter";
+            String path = Path.Combine("gen", section + ".filter");
 
             File.AppendAllText(path, "# Section: " + section + Environment.NewLine, Encoding.UTF8);
 
