@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace PoE_ElvoVan {
     class Generator {
-        static String sQu;
+        static String baseTypes;
 
         public static void Gen(string section, string league, int uniquev, int fossilv, int cardv) {
             List<string> uniqueTypeList = new List<string>();
@@ -18,14 +18,14 @@ namespace PoE_ElvoVan {
                     if (item.min >= uniquev) {
                         if (!uniqueTypeList.Contains(item.type)) {
                             uniqueTypeList.Add(item.type);
-                            sQu += String.Format(" \"{0}\"", item.type);
+                            baseTypes += String.Format(" \"{0}\"", item.type);
                         }
                     }
                 }
             }
 
-            if (sQu == null) {
-                sQu = " \"\"";
+            if (baseTypes == null) {
+                baseTypes = " \"\"";
             }
 
             String path = Path.Combine("gen", section + ".filter");
@@ -35,7 +35,7 @@ namespace PoE_ElvoVan {
             File.AppendAllText(path, String.Format("{0}", Environment.NewLine), Encoding.UTF8);
 
             File.AppendAllText(path, "Show" + Environment.NewLine, Encoding.UTF8);
-            File.AppendAllText(path, "    BaseType" + sQu + Environment.NewLine, Encoding.UTF8);
+            File.AppendAllText(path, "    BaseType" + baseTypes + Environment.NewLine, Encoding.UTF8);
             File.AppendAllText(path, "    Rarity = Unique" + Environment.NewLine, Encoding.UTF8);
 
             File.AppendAllText(path, "    SetTextColor 222 95 0" + Environment.NewLine, Encoding.UTF8);
