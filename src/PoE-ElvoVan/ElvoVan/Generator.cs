@@ -32,7 +32,7 @@ namespace PoE_ElvoVan {
 
             File.AppendAllText(path, "# Section: " + section + Environment.NewLine, Encoding.UTF8);
 
-            File.AppendAllText(path, String.Format("{0}", Environment.NewLine), Encoding.UTF8);
+            File.AppendAllText(path, Environment.NewLine, Encoding.UTF8);
 
             File.AppendAllText(path, "Show" + Environment.NewLine, Encoding.UTF8);
             File.AppendAllText(path, "    BaseType" + baseTypes + Environment.NewLine, Encoding.UTF8);
